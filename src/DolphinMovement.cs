@@ -1,0 +1,33 @@
+using UnityEngine;
+
+public class DolphinMovement : EnemyMovement {
+
+    private Rigidbody2D rb;
+
+    protected override void Awake() {
+
+        base.Awake();
+        speed = 3f;
+        faceRight = true;
+        rb = GetComponent<Rigidbody2D>();
+    }
+
+    protected void Move(float h, float v) {
+
+        if (h > 0.0f && !faceRight || h < 0f && faceRight) {
+            faceRight = !faceRight;
+            Vector3 temp = transform.localScale;
+
+            temp.x *= -1;
+            transform.localScale = temp;
+
+        }
+
+        Vector2 temp1 = new Vector2(h, v);
+
+        // Force is scaled by deltaTime, so pushes build up velocity rather than moving a fixed
+        // distance.
+        rb.AddForce(temp1 * speed * Time.deltaTime);
+    }
+
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class PlayerOffense : Offense {
+
+    public void SetCooldown(float cooldown) {
+
+        // Cuts cooldown by highness: 0.5 seconds at highness 0.5 becomes 0.25.
+        this.cooldown = cooldown - cooldown * HighNoon.highness;
+    }
+}
