@@ -12,7 +12,7 @@ public class DolphinMovement : EnemyMovement {
         rb = GetComponent<Rigidbody2D>();
     }
 
-    protected void Move(float h, float v) {
+    public override void Move(float h, float v) {
 
         if (h > 0.0f && !faceRight || h < 0f && faceRight) {
             faceRight = !faceRight;

@@ -24,6 +24,7 @@ public class PlayerCharacter : MonoBehaviour
 	void Update () {
 
         Command();
+        CheckBounds();
 	}
 
     /// <summary>
