@@ -11,6 +11,7 @@ using UnityEngine.UI;
 public static class Program {
 
     static string scene;
+    static int frames;
 
     public static void Main() {
 
@@ -21,16 +22,16 @@ public static class Program {
         while ((line = Console.ReadLine()) != null) {
 
             string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-            if (words.Length != 2 || !int.TryParse(words[1], out int frames)
+            if (words.Length != 2 || !int.TryParse(words[1], out int count)
                 || (words[0] != "-" && !words[0].ToUpper().All(c => "WASDKL".Contains(c)))) {
                 Console.WriteLine("? keys held (letters of WASDKL, or - for none) and a count of frames, e.g. DK 50");
                 continue;
             }
 
             KeyCode[] keys = words[0] == "-" ? new KeyCode[0] : words[0].ToUpper().Select(c => Enum.Parse<KeyCode>(c.ToString())).ToArray();
-            for (int i = 0; i < frames; i++) {
+            for (int i = 0; i < count; i++) {
                 Engine.Step(keys);
-                if (Math.Round(Time.time / Engine.FrameLength) % 50 == 0) Status();
+                if (++frames % 50 == 0) Status();
             }
         }
     }
