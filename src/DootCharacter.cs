@@ -68,8 +68,9 @@ public class DootCharacter : EnemyCharacter {
                     if (locations.Peek().y > transform.position.y) v = 1;
                     else v = -1;
 
-                    if (Mathf.Abs(locations.Peek().x - transform.position.x) >= Mathf.Epsilon)
-                        if (Mathf.Abs(locations.Peek().y - transform.position.y) >= Mathf.Epsilon)
+                    // Within 0.1 on both axes counts as reached, as steps pass over the exact point.
+                    if (Mathf.Abs(locations.Peek().x - transform.position.x) < 0.1f)
+                        if (Mathf.Abs(locations.Peek().y - transform.position.y) < 0.1f)
                             locations.Dequeue();
 
                 }

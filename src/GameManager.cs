@@ -16,7 +16,7 @@ public class GameManager : MonoBehaviour {
     void Awake() {
 
         if (instance == null) instance = this;
-        else if (instance != this) Destroy(gameObject);
+        else if (instance != this) { Destroy(gameObject); return; }
 
         DontDestroyOnLoad(gameObject);
         highscore = 0;

@@ -12,7 +12,7 @@ public class GodSpawner : Spawner {
 
     protected override void Summon() {
 
-        int rand = Random.Range(0, level - 1);
+        int rand = Random.Range(0, level);
         Instantiate(spawns[rand], transform.position, Quaternion.identity);
     }
 }

@@ -7,7 +7,7 @@ public class LandSpawner : Spawner {
     /// </summary>
     protected override void Summon() {
 
-        int rand = Random.Range(0, level - 1);
+        int rand = Random.Range(0, level);
         Instantiate(spawns[rand], transform.position, Quaternion.identity);
     }
 }

@@ -45,9 +45,9 @@ public class PlayerSkill : MonoBehaviour {
                 v2.x = -15;
 
             // Apply y velocity
-            if (Input.GetKeyDown(KeyCode.W))
+            if (Input.GetKey(KeyCode.W))
                 v2 = new Vector2(0, 15);
-            else if (Input.GetKeyDown(KeyCode.S))
+            else if (Input.GetKey(KeyCode.S))
                 v2 = new Vector2(0, -15);
 
             // Apply velocity

@@ -5,7 +5,7 @@ public class SkySpawner : Spawner {
     protected override void Summon() {
 
         // Same pick as LandSpawner; only its tag decides which waves start it.
-        int rand = Random.Range(0, level - 1);
+        int rand = Random.Range(0, level);
         Instantiate(spawns[rand], transform.position, Quaternion.identity);
     }
 }

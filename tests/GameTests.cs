@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -146,6 +147,12 @@ public class GameTests {
         Run(10);
         Assert.Equal(-3f, Player.transform.position.x, 2);
         Assert.True(Player.GetComponent<CapsuleCollider2D>().enabled);
+
+        // S held through the dash turns it downward for every step.
+        Run(1, L);
+        Run(2, KeyCode.S);
+        Assert.Equal(-3f, Player.transform.position.x, 2);
+        Assert.Equal(-2.8f, Player.transform.position.y, 2);
     }
 
     [Fact]
@@ -223,6 +230,13 @@ public class GameTests {
 
         Play();
         GameObject doot = Spawn("Doot", -4, -2);
+        var waypoints = (Queue<Vector2>)typeof(DootCharacter).GetField("locations", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(doot.GetComponent<DootCharacter>());
+        Vector2 waypoint = new Vector2(-4.4f, -1.6f);
+        waypoints.Enqueue(waypoint);
+        for (int i = 0; i < 100 && waypoints.Contains(waypoint); i++) Engine.Step();
+        Assert.DoesNotContain(waypoint, waypoints);
+        Assert.Equal(waypoint.x, doot.transform.position.x, .15f);
+        Assert.Equal(waypoint.y, doot.transform.position.y, .15f);
         for (int i = 0; i < 500 && Player != null; i++) Engine.Step();
         Assert.Null(Player);
         Assert.NotEqual(-4f, doot.transform.position.x);
@@ -275,6 +289,24 @@ public class GameTests {
         Assert.Equal(30, Markers("Marker"));
         Run(300);
         Assert.Equal(30, Markers("Marker"));
+    }
+
+    [Fact]
+    public void At_level_two_each_spawner_picks_from_its_first_two_spawns() {
+
+        Spawner[] spawners = { new GameObject("Land").AddComponent<LandSpawner>(), new GameObject("Sky").AddComponent<SkySpawner>(), new GameObject("God").AddComponent<GodSpawner>() };
+        foreach (Spawner spawner in spawners)
+            spawner.spawns = new[] { "First", "Second", "Third" }.Select(kind => Marker(spawner.gameObject.name + kind)).ToArray();
+        Run(1);
+        foreach (Spawner spawner in spawners) {
+            spawner.SetLevel(1);
+            spawner.Initiate();
+        }
+        Run(2500);
+        foreach (Spawner spawner in spawners) {
+            Assert.NotEqual(0, Markers(spawner.gameObject.name + "Second"));
+            Assert.Equal(0, Markers(spawner.gameObject.name + "Third"));
+        }
     }
 
     [Fact]
@@ -408,6 +440,7 @@ public class GameTests {
         Assert.True(second == null);
         Assert.Same(first, GameManager.instance);
         Assert.True(first != null);
+        Assert.Equal(300, GameManager.highscore);
     }
 
     [Fact]
