@@ -12,7 +12,7 @@ public class HighNooner : MonoBehaviour {
     void Update() {
 
         // Overlay alpha tracks highness, reaching about half opacity at the cap.
-        tmp.a = (float)HighNoon.highness;
+        tmp.a = HighNoon.highness;
 
         GetComponent<SpriteRenderer>().color = tmp;
 

@@ -8,7 +8,7 @@ public class PlayMovie : MonoBehaviour {
 
     void Start () {
 
-        GetComponent<RawImage>().texture = movie as MovieTexture;
+        GetComponent<RawImage>().texture = movie;
         movie.Play();
 	}
 
