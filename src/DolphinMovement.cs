@@ -23,11 +23,9 @@ public class DolphinMovement : EnemyMovement {
 
         }
 
-        Vector2 temp1 = new Vector2(h, v);
-
         // Force is scaled by deltaTime, so pushes build up velocity rather than moving a fixed
         // distance.
-        rb.AddForce(temp1 * speed * Time.deltaTime);
+        rb.AddForce(new Vector2(h, v) * speed * Time.deltaTime);
     }
 
 }

@@ -22,9 +22,7 @@ public class DootMovement : EnemyMovement {
 
         }
 
-        Vector2 temp1 = new Vector2(h, v);
-
-        transform.Translate(temp1 * speed * Time.deltaTime);
+        transform.Translate(new Vector2(h, v) * speed * Time.deltaTime);
 
     }
 

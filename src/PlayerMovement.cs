@@ -16,14 +16,11 @@ public class PlayerMovement : MonoBehaviour {
 
     public void Move(float h, float v) {
 
-        Vector2 v2 = new Vector2(h, v);
-
-
         Animate(h, v);
 
         // highness adds straight to speed: at 0.5 the player moves 5.5 units per second, diagonals
         // about 7.8.
-        transform.Translate(v2 * (speed + HighNoon.highness)* Time.deltaTime);
+        transform.Translate(new Vector2(h, v) * (speed + HighNoon.highness)* Time.deltaTime);
 
     }
 
