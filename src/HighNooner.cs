@@ -2,20 +2,20 @@ using UnityEngine;
 
 public class HighNooner : MonoBehaviour {
 
-    private Color tmp;
+    private Color color;
 
     private void Awake() {
-        tmp = GetComponent<SpriteRenderer>().color;
-        tmp.a = 0f;
+        color = GetComponent<SpriteRenderer>().color;
+        color.a = 0f;
     }
 
     void Update() {
 
         // Overlay alpha tracks highness, reaching about half opacity at the cap.
-        tmp.a = HighNoon.highness;
+        color.a = HighNoon.highness;
 
-        GetComponent<SpriteRenderer>().color = tmp;
+        GetComponent<SpriteRenderer>().color = color;
 
-        Debug.Log(tmp.a);
+        Debug.Log(color.a);
     }
 }
